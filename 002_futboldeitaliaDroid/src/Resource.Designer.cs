@@ -1,4 +1,7 @@
 #pragma warning disable 1591
+
+[assembly: global::Android.Runtime.ResourceDesignerAttribute("futboldeitalia.Droid.Resource", IsApplication=true)]
+
 namespace futboldeitalia.Droid {
 	
 	
@@ -9,6 +12,74 @@ namespace futboldeitalia.Droid {
 	public partial class Resource {
 		static Resource() {
 			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+		
+		public partial class Attribute {
+			
+			static Attribute() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Attribute() {
+			}
+		}
+		
+		public class Boolean {
+			
+			// aapt resource value: 0x7f010000
+			public const int abc_action_bar_embed_tabs = 2130968576;
+			
+			// aapt resource value: 0x7f010001
+			public const int abc_config_actionMenuItemAllCaps = 2130968577;
+			
+			// aapt resource value: 0x7f010002
+			public const int config_materialPreferenceIconSpaceReserved = 2130968578;
+			
+			// aapt resource value: 0x7f010003
+			public const int enable_system_alarm_service_default = 2130968579;
+			
+			// aapt resource value: 0x7f010004
+			public const int enable_system_foreground_service_default = 2130968580;
+			
+			// aapt resource value: 0x7f010005
+			public const int enable_system_job_service_default = 2130968581;
+			
+			// aapt resource value: 0x7f010006
+			public const int is_tablet = 2130968582;
+			
+			// aapt resource value: 0x7f010007
+			public const int mtrl_btn_textappearance_all_caps = 2130968583;
+			
+			// aapt resource value: 0x7f010008
+			public const int workmanager_test_configuration = 2130968584;
+			
+			static Boolean() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Boolean() {
+			}
+		}
+		
+		public partial class Color {
+			static Color() {
+				Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			private Color() {
+			}
+		}
+		
+		public partial class Style
+		{
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
 		}
 	}
 }

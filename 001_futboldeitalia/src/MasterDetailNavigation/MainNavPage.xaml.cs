@@ -1,0 +1,38 @@
+using System;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace futboldeitalia.MasterDetailNavigation
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class MainNavPage : MasterDetailPage
+    {
+        public MainNavPage()
+        {
+            InitializeComponent();
+            MasterPage.ListView.ItemSelected += ListView_ItemSelected;
+        }
+
+        void ListView_ItemSelected(object sender, SelectedItemChangedEventArgs e)
+        {
+            var item = e.SelectedItem as MainNavPageMenuItem;
+            // Clearing the selection below raises this event again, with no item.
+            if (item == null)
+                return;
+
+            var page = (Page)Activator.CreateInstance(item.TargetType);
+            page.Title = item.Title;
+            Show(page);
+            MasterPage.ListView.SelectedItem = null;
+        }
+
+        /// <summary>
+        /// Shows the page as the Detail and closes the menu.
+        /// </summary>
+        public void Show(Page page)
+        {
+            Detail = new NavigationPage(page);
+            IsPresented = false;
+        }
+    }
+}
