@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 using futboldeitalia.Admob;
 using futboldeitalia.Localization;
 using futboldeitalia.MasterDetailNavigation;
@@ -195,16 +194,16 @@ namespace futboldeitalia.Tests
         }
 
         [Fact]
-        public async Task AdBanners_ShowWhereShowAdsSaysSo()
+        public void AdBanners_ShowWhereShowAdsSaysSo()
         {
             MainNavPage main = Start();
-            Assert.All(Find<AdBanner>(Shown(main)), banner => Assert.True(banner.IsVisible));
+            Assert.Equal(2, Find<AdBanner>(Shown(main)).Count(banner => banner.IsVisible));
 
             App.ShowAds = false;
-            await Task.Yield();
+            var banners = Find<AdBanner>(OpenFromMenu(main, 1)).ToList();
 
-            Assert.All(Find<AdBanner>(OpenFromMenu(main, 1)), banner => Assert.False(banner.IsVisible));
-            Assert.NotEmpty(Find<AdBanner>(Shown(main)));
+            Assert.Equal(3, banners.Count);
+            Assert.All(banners, banner => Assert.False(banner.IsVisible));
         }
 
         static string League(string url) => url.Split('/')[4];
