@@ -136,12 +136,13 @@ namespace Xamarin.Forms.Platform.Android
 
             void Pick(Picker picker, string value)
             {
+                int index = value == null ? -1 : picker.Items.IndexOf(value);
                 if (value == null)
                     output.WriteLine("Type the number and one of: " + string.Join(", ", picker.Items));
-                else if (picker.Items.Contains(value))
-                    picker.SelectedIndex = picker.Items.IndexOf(value);
-                else
+                else if (index < 0)
                     output.WriteLine(value + " is not in the list.");
+                else
+                    picker.SelectedIndex = index;
             }
 
             /// <summary>The texts and image files inside a view, in layout order.</summary>
