@@ -129,7 +129,7 @@ namespace futboldeitalia.Tests
             var urls = Widgets(OpenFromMenu(Start(), 2));
 
             Assert.Equal(new[] { "serie-a", "serie-b", "serie-c1-a", "coppa-italia" }, urls.Select(League));
-            Assert.All(urls, url => Assert.Contains("type=top-scorers", url));
+            Assert.All(urls, url => Assert.Contains("/iframe/?type=top-scorers", url));
         }
 
         [Fact]
@@ -149,7 +149,7 @@ namespace futboldeitalia.Tests
 
             Assert.Equal(11, urls.Count);
             Assert.Equal(Enumerable.Range(31608, 9).Select(stage => "stage=" + stage), urls.Take(9).Select(url => url.Split('&')[3]));
-            Assert.Contains("type=top-scorers", urls[9]);
+            Assert.Contains("/iframe/?type=top-scorers", urls[9]);
             Assert.Contains("type=league-scores", urls[10]);
             Assert.Contains("timezone=" + TimeZoneInfo.Local.Id + "&", urls[10]);
         }

@@ -55,7 +55,7 @@ namespace futboldeitalia.Pages
             this.GroupI.SetWebView(url, App.WebViewWidth, 197);
 
             // Scorers
-            url = "https://www.fctables.com/worldcupqualificationeu/iframe=/?type=top-scorers&lang_id=4&country=689&stage=&team=&timezone=Europe/Madrid&time=24&limit=10&ppo=1&pte=1&pgo=1&pma=1&pas=1&ppe=0&width=320&height=340&font=Verdana&fs=12&lh=22&bg=9bc68d&fc=333333&logo=0&tlink=0&ths=1&thb=1&thba=FFFFFF&thc=000000&bc=4f8e3a&hob=ebe7e7&hobc=ebe7e7&lc=333333&sh=1&hfb=1&hbc=4f8e3a&hfc=FFFFFF";
+            url = "https://www.fctables.com/worldcupqualificationeu/iframe/?type=top-scorers&lang_id=4&country=689&stage=&team=&timezone=Europe/Madrid&time=24&limit=10&ppo=1&pte=1&pgo=1&pma=1&pas=1&ppe=0&width=320&height=340&font=Verdana&fs=12&lh=22&bg=9bc68d&fc=333333&logo=0&tlink=0&ths=1&thb=1&thba=FFFFFF&thc=000000&bc=4f8e3a&hob=ebe7e7&hobc=ebe7e7&lc=333333&sh=1&hfb=1&hbc=4f8e3a&hfc=FFFFFF";
             // The 340 must stay equal to the height=340 in the scorers URL. Its limit=10 rows with
             // lh=22 need that extra space compared with the group tables.
             this.Scorers.SetWebView(url, App.WebViewWidth, 340);
