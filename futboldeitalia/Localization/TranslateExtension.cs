@@ -73,11 +73,6 @@ namespace futboldeitalia.Localization
             }
             catch (Exception)
             {
-                if (textLocale != null && textLocale.GetCurrentCultureInfo() != null && textLocale.GetCurrentCultureInfo().Name != null)
-                {
-                    var test = textLocale.GetCurrentCultureInfo().Name;
-                }
-
             }
             if (translation == null)
             {
